@@ -379,7 +379,7 @@ internal class Genel
         int y = (SatirB > Satir ? Satir : SatirB);
         int rowLength = (int)dizi.GetLength(1);
         for (int i = 0; i < y; i++)
-            Array.Copy(dizi, i * rowLength, temp, i * Kolon, rowLength);
+            Array.Copy(dizi, i * rowLength, temp, i * Kolon, Math.Min(rowLength, Kolon));
         dizi = temp;
     }
 
