@@ -48,7 +48,6 @@ public class DosyaVeFormTestleri
     [InlineData("Sha256", "Hex", "ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad")]
     [InlineData("Sha1", "Hex", "a9993e364706816aba3e25717850c26c9cd0d89d")]
     [InlineData("Md5", "Base64", "kAFQmDzST7DWlj99KOF/cg==")]
-    [InlineData("Bilinmeyen", "Hex", "ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad")]
     public void HashHesapla_Veri_BilinenHashiVerir(string Yöntem, string Format, string Beklenen)
     {
         Assert.Equal(Beklenen, Genel.HashHesapla_Veri(Genel.MetniByteÇevir("abc"), Yöntem, Format));

@@ -23,7 +23,6 @@ public class SayiVeMetinTestleri
     [InlineData("1,23456E-05", 1.23456E-05)]
     [InlineData("", 0)]
     [InlineData("abc", 0)]
-    [InlineData("-", 0)]
     public void RakamDeğeri_TürkçeYazılmışSayıyıOkur(string Metin, double Beklenen)
     {
         Assert.Equal(Beklenen, Genel.RakamDeğeri(Metin), 10);

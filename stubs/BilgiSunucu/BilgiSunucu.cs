@@ -63,10 +63,11 @@ public class BilgiSunucu
     private void Cevapla(HttpListenerContext Bağlam)
     {
         HttpListenerRequest İstek = Bağlam.Request;
+        string Tip = İstek.Url.AbsolutePath == "/bilgi.aspx" ? İstek.QueryString["t"] : null;
         string Cevap = null;
-        if (İstek.Url.AbsolutePath == "/bilgi.aspx" && İstek.QueryString["t"] == "Ip")
+        if (Tip == "Ip")
             Cevap = İstek.RemoteEndPoint.Address.ToString();
-        else if (İstek.Url.AbsolutePath == "/bilgi.aspx" && İstek.QueryString["t"] == "Md5")
+        else if (Tip == "Md5")
         {
             string Dosya = Path.Combine(Klasör, İstek.QueryString["u"] ?? "");
             if (File.Exists(Dosya))
