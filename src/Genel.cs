@@ -40,9 +40,9 @@ internal class Genel
     public static string ParametreyiAl()
     {
         string Sonuc = "";
-        string[] ParamanetreList = Environment.GetCommandLineArgs();
-        for (int i = 0; i < ParamanetreList.Length; i++)
-            Sonuc += " " + ParamanetreList[i];
+        string[] ParametreList = Environment.GetCommandLineArgs();
+        for (int i = 0; i < ParametreList.Length; i++)
+            Sonuc += " " + ParametreList[i];
         Sonuc = Sonuc.Replace(Application.ExecutablePath, "").Trim();
         return Sonuc;
     }
@@ -206,10 +206,10 @@ internal class Genel
         }
         else
         {
-            string SecKontrolu = "";
+            string İşaret = "";
             if (Gelen.StartsWith("-"))
-                SecKontrolu = "-";
-            Gelen = SecKontrolu + Gelen.Replace("-", "");
+                İşaret = "-";
+            Gelen = İşaret + Gelen.Replace("-", "");
 
             string Sonuc = "";
             for (int q = 0; q < Gelen.Length; q++)
@@ -375,10 +375,10 @@ internal class Genel
     public static void YenidenBoyutlandir<T>(ref T[,] dizi, int Satir, int Kolon)
     {
         var temp = new T[Satir, Kolon];
-        int SatirB = (int)(dizi.GetUpperBound(0) + 1);
-        int y = (SatirB > Satir ? Satir : SatirB);
+        int EskiSatir = (int)(dizi.GetUpperBound(0) + 1);
+        int KopyalanacakSatir = (EskiSatir > Satir ? Satir : EskiSatir);
         int rowLength = (int)dizi.GetLength(1);
-        for (int i = 0; i < y; i++)
+        for (int i = 0; i < KopyalanacakSatir; i++)
             Array.Copy(dizi, i * rowLength, temp, i * Kolon, Math.Min(rowLength, Kolon));
         dizi = temp;
     }
@@ -493,8 +493,8 @@ internal class Genel
     /// </summary>
     public static string Bayram(DateTime Gün, bool ArifeDöndür = false)
     {
-        string[] Tarihler = { "01.03.2028", "12.03.2027", "22.03.2026", "01.04.2025", "11.04.2024", "22.04.2023", "02.05.2022", "13.05.2021", "24.05.2020", "05.06.2019", "15.06.2018", "25.06.2017", "05.07.2016", "17.07.2015", "28.07.2014", "08.08.2013", "19.08.2012", "30.08.2011", "09.09.2010", "20.09.2009", "30.09.2008", "12.10.2007", "23.10.2006", "03.11.2005", "14.11.2004" };
-        string[] Tarihler1 = { "8.05.2028", "19.05.2027", "29.05.2026", "08.06.2025", "18.06.2024", "29.06.2023", "09.07.2022", "20.07.2021", "31.07.2020", "11.08.2019", "21.08.2018", "01.09.2017", "12.09.2016", "24.09.2015", "04.10.2014", "15.10.2013", "25.10.2012", "06.11.2011", "16.11.2010", "27.11.2009", "08.12.2008", "20.12.2007", "31.12.2006", "10.01.2006", "20.01.2005", "01.02.2004" };
+        string[] RamazanTarihleri = { "01.03.2028", "12.03.2027", "22.03.2026", "01.04.2025", "11.04.2024", "22.04.2023", "02.05.2022", "13.05.2021", "24.05.2020", "05.06.2019", "15.06.2018", "25.06.2017", "05.07.2016", "17.07.2015", "28.07.2014", "08.08.2013", "19.08.2012", "30.08.2011", "09.09.2010", "20.09.2009", "30.09.2008", "12.10.2007", "23.10.2006", "03.11.2005", "14.11.2004" };
+        string[] KurbanTarihleri = { "8.05.2028", "19.05.2027", "29.05.2026", "08.06.2025", "18.06.2024", "29.06.2023", "09.07.2022", "20.07.2021", "31.07.2020", "11.08.2019", "21.08.2018", "01.09.2017", "12.09.2016", "24.09.2015", "04.10.2014", "15.10.2013", "25.10.2012", "06.11.2011", "16.11.2010", "27.11.2009", "08.12.2008", "20.12.2007", "31.12.2006", "10.01.2006", "20.01.2005", "01.02.2004" };
         if (Gün.DayOfYear == 1)
             return "Yılbaşı Tatili";
         else if (Gün.Day == 23 & Gün.Month == 4)
@@ -511,9 +511,9 @@ internal class Genel
             return "Cumhuriyet Bayramı";
         else
         {
-            for (int i = 0; i < Tarihler.Length; i++)
+            for (int i = 0; i < RamazanTarihleri.Length; i++)
             {
-                DateTime Dtarih = System.Convert.ToDateTime(Tarihler[i]);
+                DateTime Dtarih = System.Convert.ToDateTime(RamazanTarihleri[i]);
                 if (ArifeDöndür && Dtarih.AddDays(-1) == Gün)
                     return "Arife (Ramazan Bayramı)";
                 for (int j = 0; j < 3; j++)
@@ -522,9 +522,9 @@ internal class Genel
                         return "Ramazan Bayramı " + (j + 1).ToString() + ". Gün";
                 }
             }
-            for (int i = 0; i < Tarihler1.Length; i++)
+            for (int i = 0; i < KurbanTarihleri.Length; i++)
             {
-                DateTime Dtarih = System.Convert.ToDateTime(Tarihler1[i]);
+                DateTime Dtarih = System.Convert.ToDateTime(KurbanTarihleri[i]);
                 if (ArifeDöndür && Dtarih.AddDays(-1) == Gün)
                     return "Arife (Kurban Bayramı)";
                 for (int j = 0; j < 4; j++)

@@ -33,8 +33,8 @@ class Ek2
         ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_BaseBoard");
 
         string Seri = "";
-        foreach (ManagementObject share in searcher.Get())
-            Seri = share.GetPropertyValue("SerialNumber").ToString();
+        foreach (ManagementObject AnaKart in searcher.Get())
+            Seri = AnaKart.GetPropertyValue("SerialNumber").ToString();
         return Seri;
     }
     //Net
