@@ -60,8 +60,7 @@ internal class Genel
             double TL, Kr;
             TL = Math.Truncate(Rakam);
             Kr = Math.Round((Rakam - TL) * 100, 0);
-            string Dönen = RakamToYazi(TL.ToString()) + " lira " + RakamToYazi(Kr.ToString()) + " kuruş";
-            return Dönen;
+            return RakamToYazi(TL.ToString()) + " lira " + RakamToYazi(Kr.ToString()) + " kuruş";
         }
     }
 
@@ -309,7 +308,7 @@ internal class Genel
         {
             string Sonuc = Gelen.Replace(" ", "");
             if (!string.IsNullOrEmpty(Sonuc) && Sonuc.Length == 11)
-                Sonuc = Sonuc.Substring(0, 2) + " " + Sonuc.Substring(2, 3) + " " + Sonuc.Substring(5, 3) + " " + Sonuc.Substring(8, 3); ;
+                Sonuc = Sonuc.Substring(0, 2) + " " + Sonuc.Substring(2, 3) + " " + Sonuc.Substring(5, 3) + " " + Sonuc.Substring(8, 3);
             return Sonuc;
         }
         else
@@ -336,7 +335,7 @@ internal class Genel
             if (Kuruşlu)
                 rYaz = "{0:0,0.00}";
 
-            string SayiYaz = (string.Format(rYaz, Gelen));
+            string SayiYaz = string.Format(rYaz, Gelen);
             if (SayiYaz.StartsWith("0"))
                 SayiYaz = SayiYaz.Substring(1);
             if (SayiYaz.StartsWith("-0"))
@@ -375,9 +374,9 @@ internal class Genel
     public static void YenidenBoyutlandir<T>(ref T[,] dizi, int Satir, int Kolon)
     {
         var temp = new T[Satir, Kolon];
-        int EskiSatir = (int)(dizi.GetUpperBound(0) + 1);
+        int EskiSatir = dizi.GetUpperBound(0) + 1;
         int KopyalanacakSatir = (EskiSatir > Satir ? Satir : EskiSatir);
-        int rowLength = (int)dizi.GetLength(1);
+        int rowLength = dizi.GetLength(1);
         for (int i = 0; i < KopyalanacakSatir; i++)
             Array.Copy(dizi, i * rowLength, temp, i * Kolon, Math.Min(rowLength, Kolon));
         dizi = temp;
@@ -610,8 +609,7 @@ internal class Genel
     /// </summary>
     public static DateTime AyinSonGünü(DateTime Tarih)
     {
-        DateTime d = new DateTime(Tarih.Year, Tarih.Month, DateTime.DaysInMonth(Tarih.Year, Tarih.Month));
-        return d;
+        return new DateTime(Tarih.Year, Tarih.Month, DateTime.DaysInMonth(Tarih.Year, Tarih.Month));
     }
 
     /// <summary>
