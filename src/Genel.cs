@@ -374,8 +374,8 @@ internal class Genel
     public static void YenidenBoyutlandir<T>(ref T[,] dizi, int Satir, int Kolon)
     {
         var temp = new T[Satir, Kolon];
-        int EskiSatir = dizi.GetUpperBound(0) + 1;
-        int KopyalanacakSatir = (EskiSatir > Satir ? Satir : EskiSatir);
+        int EskiSatir = dizi.GetLength(0);
+        int KopyalanacakSatir = Math.Min(EskiSatir, Satir);
         int rowLength = dizi.GetLength(1);
         for (int i = 0; i < KopyalanacakSatir; i++)
             Array.Copy(dizi, i * rowLength, temp, i * Kolon, Math.Min(rowLength, Kolon));
